@@ -644,4 +644,57 @@ internal partial class Module1
 		*(int*)((nint)_This + 8) = (int)InTextMessage;
 		return _This;
 	}
+
+	// The consolidation window and the welcome screen, each made once on first use.
+	internal static unsafe FConsolidateWindow *ain;
+	internal static unsafe FWelcomeScreen *alr;
+
+	internal static unsafe void *@new(uint InSize)
+	{
+		return (void*)Marshal.AllocHGlobal((int)InSize);
+	}
+
+	internal static unsafe void delete(void *InPtr)
+	{
+		Marshal.FreeHGlobal((IntPtr)InPtr);
+	}
+
+	[DllImport("user32.dll")]
+	internal static extern unsafe int ShowWindow(HWND__ *hWnd, int nCmdShow);
+
+	[DllImport("user32.dll")]
+	internal static extern unsafe int IsWindowVisible(HWND__ *hWnd);
+
+	[DllImport("user32.dll")]
+	internal static extern unsafe HWND__ *SetFocus(HWND__ *hWnd);
+
+	[DllImport("user32.dll")]
+	internal static extern unsafe int MoveWindow(HWND__ *hWnd, int X, int Y, int nWidth, int nHeight, int bRepaint);
+
+	/// <summary>
+	/// Stores a handle to a new frame at offset 8 and one to a new consolidation panel at offset 12.
+	/// </summary>
+	internal static unsafe FConsolidateWindow *azk(FConsolidateWindow *_This)
+	{
+		*(int*)((nint)_This + 8) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new MWPFFrame()));
+		*(int*)((nint)_This + 12) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new MConsolidateObjectsPanel()));
+		return _This;
+	}
+
+	/// <summary>
+	/// Stores a handle to a new frame at offset 0 and one to a new welcome screen panel at offset 4.
+	/// </summary>
+	internal static unsafe FWelcomeScreen *bbk(FWelcomeScreen *_This)
+	{
+		*(int*)_This = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new MWPFFrame()));
+		*(int*)((nint)_This + 4) = (int)GCHandle.ToIntPtr(GCHandle.Alloc(new MWelcomeScreenPanel()));
+		return _This;
+	}
+
+	internal static unsafe void bbl(FWelcomeScreen *_This)
+	{
+		((MWPFFrame)GCHandle.FromIntPtr(new IntPtr(*(int*)_This)).Target).Dispose();
+		FreeHandle((GcHandleSlot*)_This);
+		FreeHandle((GcHandleSlot*)((nint)_This + 4));
+	}
 }

@@ -1,0 +1,3 @@
+class MK2PanelBase : MWPFWindowWrapper
+{
+};

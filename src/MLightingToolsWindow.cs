@@ -1,0 +1,3 @@
+class MLightingToolsWindow : MWPFWindowWrapper
+{
+};
