@@ -178,7 +178,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		((MConsolidateObjectsPanel)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 8))).Target).ClearConsolidationObjects();
+		((MConsolidateObjectsPanel)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 12))).Target).ClearConsolidationObjects();
 	}
 
 	internal static unsafe void FocusHostPanel(WxK2AITree_HostPanel *_This, wxFocusEvent *Event)
