@@ -17,16 +17,13 @@ static class Example
 			Console.WriteLine( "asset name \"{0}\" valid: {1}", Name, Module1.IsAssetNameValid( Name ) );
 		}
 
-		byte* Package = (byte*)Module1.@new( 224u );
-		for( int i = 0; i < 224; i++ )
+		fixed( byte* Package = new byte[224] )
 		{
-			Package[i] = 0;
+			Console.WriteLine( "new package savable: {0}", Module1.IsPackageSavable( (UPackage*)Package ) );
+			Console.WriteLine( "transient package savable: {0}", Module1.IsPackageSavable( Module1.cje() ) );
+			*(int*)( Package + 220 ) = 0x00100000;
+			Console.WriteLine( "package with a masked bit at +220 savable: {0}", Module1.IsPackageSavable( (UPackage*)Package ) );
 		}
-		Console.WriteLine( "new package savable: {0}", Module1.IsPackageSavable( (UPackage*)Package ) );
-		Console.WriteLine( "transient package savable: {0}", Module1.IsPackageSavable( Module1.cje() ) );
-		*(int*)( Package + 220 ) = 0x00100000;
-		Console.WriteLine( "package with a masked bit at +220 savable: {0}", Module1.IsPackageSavable( (UPackage*)Package ) );
-		Module1.delete( Package );
 
 		int* Message = stackalloc int[4];
 		fixed( char* Text = Args[0] )
