@@ -12,7 +12,8 @@ class MWPFWindowWrapper : IDisposable
 {
 	const int WS_CHILD = 0x40000000;
 	const int WS_VISIBLE = 0x10000000;
-	const int WS_OVERLAPPEDWINDOW = 0x00CF0000;
+	// A caption without a system menu: the window can be moved, and is hidden rather than closed.
+	const int WS_CAPTION = 0x00C00000;
 
 	HwndSource InteropWindow;
 
@@ -20,7 +21,7 @@ class MWPFWindowWrapper : IDisposable
 	{
 		HwndSourceParameters Parameters = new HwndSourceParameters( GetType().Name, 640, 480 );
 		Parameters.ParentWindow = InParentWindowHandle;
-		Parameters.WindowStyle = ( InParentWindowHandle == IntPtr.Zero ) ? WS_OVERLAPPEDWINDOW : WS_CHILD | WS_VISIBLE;
+		Parameters.WindowStyle = ( InParentWindowHandle == IntPtr.Zero ) ? WS_CAPTION : WS_CHILD | WS_VISIBLE;
 		InteropWindow = new HwndSource( Parameters );
 		InteropWindow.RootVisual = InRootVisual ?? new Grid();
 	}
