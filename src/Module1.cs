@@ -16,7 +16,7 @@ internal partial class Module1
 		{
 			num = 0u;
 		}
-		else if ((nint)_Pkg == (nint)cje())
+		else if (_Pkg == cje())
 		{
 			num = 0u;
 		}
@@ -40,7 +40,7 @@ internal partial class Module1
 			int num2 = 0;
 			num = num2;
 		}
-		return (byte)num != 0;
+		return num != 0;
 	}
 
 	internal static unsafe uint InitStartPage(FStartPage *_This, WxStartPageHost *InParent, HWND__ *InParentWindowHandle)
@@ -97,7 +97,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		System.Windows.FrameworkElement frameworkElement = (System.Windows.FrameworkElement)((MWPFWindowWrapper)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 4))).Target).GetRootVisual();
+		System.Windows.FrameworkElement frameworkElement = ((MWPFWindowWrapper)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 4))).Target).GetRootVisual();
 		switch (Event)
 		{
 		// The panel is disabled while an editor modal dialog is open and enabled again when it
@@ -131,7 +131,7 @@ internal partial class Module1
 			{
 				// If construction throws, the raw 16-byte allocation is released before
 				// rethrowing, so ain stays null and the next call retries.
-				delete((void*)ptr);
+				delete(ptr);
 				throw;
 			}
 			ain = intPtr;
@@ -162,7 +162,7 @@ internal partial class Module1
 			}
 			catch
 			{
-				delete((void*)ptr);
+				delete(ptr);
 				throw;
 			}
 			ain = intPtr;
@@ -235,7 +235,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		System.Windows.FrameworkElement frameworkElement = (System.Windows.FrameworkElement)((MWPFWindowWrapper)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 4))).Target).GetRootVisual();
+		System.Windows.FrameworkElement frameworkElement = ((MWPFWindowWrapper)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 4))).Target).GetRootVisual();
 		switch (Event)
 		{
 		case ECallbackEventType.CALLBACK_EditorPreModal:
@@ -258,7 +258,7 @@ internal partial class Module1
 		{
 			return;
 		}
-		System.Windows.FrameworkElement rootElement = (System.Windows.FrameworkElement)((MWPFWindowWrapper)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 4))).Target).GetRootVisual();
+		System.Windows.FrameworkElement rootElement = ((MWPFWindowWrapper)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)_This + 4))).Target).GetRootVisual();
 		switch (Event)
 		{
 		// Map, world and level-added changes rebuild the landscape list; modal events toggle the
@@ -300,7 +300,7 @@ internal partial class Module1
 			}
 			catch
 			{
-				delete((void*)ptr);
+				delete(ptr);
 				throw;
 			}
 			alr = intPtr;
@@ -316,7 +316,7 @@ internal partial class Module1
 		if (ptr != null)
 		{
 			bbl(alr);
-			delete((void*)ptr);
+			delete(ptr);
 		}
 		alr = null;
 	}
@@ -366,7 +366,7 @@ internal partial class Module1
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
 		// Assigning the object already held is a no-op, so it is never disposed while still in
 		// use.
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			// The previous target is disposed before being replaced, so the holder owns what it
 			// points to; passing null disposes the old value and empties the handle.
@@ -374,20 +374,20 @@ internal partial class Module1
 			{
 				((IDisposable)handle.Target).Dispose();
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
 	internal static unsafe void SetMeshPaintWindowReference(msclr.hg *_This, MMeshPaintWindow _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			if (handle.Target != null)
 			{
 				((IDisposable)handle.Target).Dispose();
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
@@ -401,13 +401,13 @@ internal partial class Module1
 	internal static unsafe void SetLightmapResRatioWindowReference(msclr.hk *_This, MLightmapResRatioWindow _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			if (handle.Target != null)
 			{
 				((IDisposable)handle.Target).Dispose();
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
@@ -428,26 +428,26 @@ internal partial class Module1
 	internal static unsafe void SetLightingToolsWindowReference(msclr.ia *_This, MLightingToolsWindow _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			if (handle.Target != null)
 			{
 				((IDisposable)handle.Target).Dispose();
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
 	internal static unsafe void SetLandscapeEditWindowReference(msclr.ib *_This, MLandscapeEditWindow _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			if (handle.Target != null)
 			{
 				((IDisposable)handle.Target).Dispose();
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
@@ -534,15 +534,15 @@ internal partial class Module1
 		// offset 8 is released and the object stays allocated.
 		if ((_Flag & 1u) != 0)
 		{
-			delete((void*)_This);
+			delete(_This);
 		}
-		return (void*)_This;
+		return _This;
 	}
 
 	internal static unsafe void SetDictionaryReference(msclr.gl *_This, Dictionary<string, int> _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			// Unlike the other setters, the old value is disposed only if it implements
 			// IDisposable, so a plain dictionary is just dropped.
@@ -554,14 +554,14 @@ internal partial class Module1
 					disposable.Dispose();
 				}
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
 	internal static unsafe void SetGameAssetJournalClientReference(msclr.gm *_This, MGameAssetJournalClient _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			if (handle.Target != null)
 			{
@@ -574,13 +574,13 @@ internal partial class Module1
 	internal static unsafe void SetGameAssetJournalFileReference(msclr.gn *_This, MGameAssetJournalFile _new_ptr)
 	{
 		GCHandle handle = GCHandle.FromIntPtr(new IntPtr(*(int*)_This));
-		if (handle.Target != (object)_new_ptr)
+		if (handle.Target != _new_ptr)
 		{
 			if (handle.Target != null)
 			{
 				((IDisposable)handle.Target).Dispose();
 			}
-			handle.Target = (object)_new_ptr;
+			handle.Target = _new_ptr;
 		}
 	}
 
@@ -596,9 +596,9 @@ internal partial class Module1
 		btu((cu*)((nint)_This + 8));
 		if ((_Flag & 1u) != 0)
 		{
-			delete((void*)_This);
+			delete(_This);
 		}
-		return (void*)_This;
+		return _This;
 	}
 
 	internal static unsafe void* DestroyPair(fi.FPair *_This, uint _Flag)
@@ -606,9 +606,9 @@ internal partial class Module1
 		btu((cu*)((nint)_This + 8));
 		if ((_Flag & 1u) != 0)
 		{
-			delete((void*)_This);
+			delete(_This);
 		}
-		return (void*)_This;
+		return _This;
 	}
 
 	/// <summary>
