@@ -37,8 +37,7 @@ internal partial class Module1
 		}
 		else
 		{
-			int num2 = 0;
-			num = num2;
+			num = 0;
 		}
 		return num != 0;
 	}
@@ -122,10 +121,9 @@ internal partial class Module1
 			// The consolidation window is created lazily on first use and cached in ain; later
 			// calls reuse the same instance.
 			FConsolidateWindow* ptr = (FConsolidateWindow*)@new(16u);
-			FConsolidateWindow* intPtr;
 			try
 			{
-				intPtr = ((ptr != null) ? azk(ptr) : null);
+				ain = ((ptr != null) ? azk(ptr) : null);
 			}
 			catch
 			{
@@ -134,7 +132,6 @@ internal partial class Module1
 				delete(ptr);
 				throw;
 			}
-			ain = intPtr;
 		}
 		// Offset 12 of the consolidation window holds the handle to the panel, and offset 8 holds
 		// the handle to the frame that hosts it.
@@ -155,17 +152,15 @@ internal partial class Module1
 		if (ain == null)
 		{
 			FConsolidateWindow* ptr = (FConsolidateWindow*)@new(16u);
-			FConsolidateWindow* intPtr;
 			try
 			{
-				intPtr = ((ptr != null) ? azk(ptr) : null);
+				ain = ((ptr != null) ? azk(ptr) : null);
 			}
 			catch
 			{
 				delete(ptr);
 				throw;
 			}
-			ain = intPtr;
 		}
 		return ((MConsolidateObjectsPanel)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)ain + 12))).Target).DetermineAssetCompatibility(InProposedObjects, OutCompatibleObjects);
 	}
@@ -293,30 +288,26 @@ internal partial class Module1
 			// The welcome screen is created once and cached in alr; on a constructor failure the
 			// allocation is freed and alr stays null.
 			FWelcomeScreen* ptr = (FWelcomeScreen*)@new(8u);
-			FWelcomeScreen* intPtr;
 			try
 			{
-				intPtr = ((ptr != null) ? bbk(ptr) : null);
+				alr = ((ptr != null) ? bbk(ptr) : null);
 			}
 			catch
 			{
 				delete(ptr);
 				throw;
 			}
-			alr = intPtr;
 		}
 		((MWPFFrame)GCHandle.FromIntPtr(new IntPtr(*(int*)alr)).Target).SetContentAndShow((MWelcomeScreenPanel)GCHandle.FromIntPtr(new IntPtr(*(int*)((nint)alr + 4))).Target);
 	}
 
 	internal static unsafe void DestroyWelcomeScreen()
 	{
-		// The pointer is copied first so the same block passed to bbl is the one deleted; alr is
-		// cleared afterwards, so calling this twice is harmless.
-		FWelcomeScreen* ptr = alr;
-		if (ptr != null)
+		// The block is deleted and alr cleared, so calling this twice is harmless.
+		if (alr != null)
 		{
 			bbl(alr);
-			delete(ptr);
+			delete(alr);
 		}
 		alr = null;
 	}
