@@ -11,35 +11,35 @@ internal partial class Module1
 	/// </summary>
 	internal static unsafe uint IsPackageSavable(UPackage *_Pkg)
 	{
-		uint num = 1u;
+		uint savable = 1u;
 		if (bii((UObject*)_Pkg, 70368744177664uL) != 0u)
 		{
-			num = 0u;
+			savable = 0u;
 		}
 		else if (_Pkg == cje())
 		{
-			num = 0u;
+			savable = 0u;
 		}
 		else if ((*(int*)((nint)_Pkg + 220) & 3407872) != 0)
 		{
-			num = 0u;
+			savable = 0u;
 		}
-		return num;
+		return savable;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static bool IsAssetNameValid(string _AssetFullName)
 	{
-		int num;
+		int valid;
 		if (_AssetFullName != null && _AssetFullName.Length > 0)
 		{
-			num = 1;
+			valid = 1;
 		}
 		else
 		{
-			num = 0;
+			valid = 0;
 		}
-		return num != 0;
+		return valid != 0;
 	}
 
 	internal static unsafe uint InitStartPage(FStartPage *_This, WxStartPageHost *InParent, HWND__ *InParentWindowHandle)
